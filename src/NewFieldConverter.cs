@@ -59,6 +59,7 @@ namespace NewFieldConverter
                 judgeColors.Add(Color.FromArgb(r,g,b));
             }
 
+            judgeColors.CopyTo(_judgeColors);
             var colorWindow = new Form1(judgeColors.ToArray());
             Application.Run(colorWindow);
 
