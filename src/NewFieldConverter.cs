@@ -91,12 +91,12 @@ namespace NewFieldConverter
                     // e.g. 40 px spacing gives 12 px. Needs at least 210 points, and every offset
                     // sample must lie inside the screenshot or GetPixel throws.
                     var mgn = (int) ((fieldPoints[1].Item1-fieldPoints[0].Item1) * 0.3f);
-                    var leftTop = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1-mgn, fieldPoints[y * WIDTH + x].Item2+mgn);
-                    var rightTop = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1+mgn, fieldPoints[y * WIDTH + x].Item2+mgn);
-                    var leftBottom = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1+mgn, fieldPoints[y * WIDTH + x].Item2-mgn);
-                    var rightBottom = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1-mgn, fieldPoints[y * WIDTH + x].Item2-mgn);
+                    var leftBottom = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1-mgn, fieldPoints[y * WIDTH + x].Item2+mgn);
+                    var rightBottom = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1+mgn, fieldPoints[y * WIDTH + x].Item2+mgn);
+                    var rightTop = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1+mgn, fieldPoints[y * WIDTH + x].Item2-mgn);
+                    var leftTop = screenShot.GetPixel(fieldPoints[y * WIDTH + x].Item1-mgn, fieldPoints[y * WIDTH + x].Item2-mgn);
                     
-                    resultValues[y * WIDTH + x] = ConvertColor(Extension.Average(new[] {leftTop,rightTop,leftBottom,rightBottom}));
+                    resultValues[y * WIDTH + x] = ConvertColor(Extension.Average(new[] {leftBottom,rightBottom,rightTop,leftTop}));
                 }
             }
 
