@@ -128,11 +128,11 @@ namespace NewFieldConverter
         /// <summary>
         /// Inclusive per-channel window: with tolerance 15, a red of 100 accepts 85 through 115.
         /// </summary>
-        private static bool AlmostOk(Color judgeColor, Color color)
+        private static bool AlmostOk(Color color, Color judgeColor)
         {
-            if (judgeColor.R >= color.R - _gosa && judgeColor.R <= color.R + _gosa)
-                if(judgeColor.G >= color.G - _gosa && judgeColor.G <= color.G + _gosa)
-                    if(judgeColor.B >= color.B - _gosa && judgeColor.B <= color.B + _gosa)
+            if (color.R >= judgeColor.R - _gosa && color.R <= judgeColor.R + _gosa)
+                if(color.G >= judgeColor.G - _gosa && color.G <= judgeColor.G + _gosa)
+                    if(color.B >= judgeColor.B - _gosa && color.B <= judgeColor.B + _gosa)
                         return true;
 
             return false;
